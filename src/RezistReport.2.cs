@@ -149,7 +149,7 @@ namespace ВУИ
                         g.Заключение_по_эпиданамнезу = "Диагноз ВУИ маловероятен";
                     if (score <= 20f && score > 12f)
                         g.Заключение_по_эпиданамнезу = "Диагноз ВУИ сомнителен";
-                    if (score > 21f)
+                    if (score > 20f)
                         g.Заключение_по_эпиданамнезу = "Вероятность ВУИ очень велика";
 
                     // Each screening record expands into three rows: IgG from data[0..3], IgM from
@@ -466,7 +466,7 @@ namespace ВУИ
                             igm.Возрост = age;
                             igm.Серологические_иледования = "IgM";
                             igm.ВПГ = sero.IgMвпг;
-                            igm.ЦМВ = sero.IgGцмв;
+                            igm.ЦМВ = sero.IgMцмв;
                             igm.Токсопл = sero.IgMт;
                             igm.Хламидии = sero.IgMх;
                             g.Серологические_иследования.Add(igm);
