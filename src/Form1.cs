@@ -9,17 +9,26 @@ namespace ВУИ
     // Главное окно: пациенты и справочники, из которых строятся отчеты
     public partial class Form1 : Form
     {
+        List<Patient> patients = Read<Patient>("lPatient");
+        List<Norm> weightNorms = Read<Norm>("WeightNorms");
+        List<Norm> heightNorms = Read<Norm>("HeightNorms");
+        List<Osmotr> examinations = Read<Osmotr>("Examinations");
+        List<EpidemiologicalAttribute> epidemAttributes = Read<EpidemiologicalAttribute>("EpidemAttributes");
+        List<etiologAtt> etiologyAttributes = Read<etiologAtt>("EtiologyAttributes");
+        List<Organ> organs = Read<Organ>("lOrgan");
+        List<OAKNorm> bloodNorms = Read<OAKNorm>("BloodNorms");
+
         /// <summary>
         /// Each list is read from the XML file of its name in the working directory.
         /// </summary>
-        public List<Patient> lPatient = Read<Patient>("lPatient");
-        public List<Norm> WeightNorms = Read<Norm>("WeightNorms");
-        public List<Norm> HeightNorms = Read<Norm>("HeightNorms");
-        public List<Osmotr> Examinations = Read<Osmotr>("Examinations");
-        public List<EpidemiologicalAttribute> EpidemAttributes = Read<EpidemiologicalAttribute>("EpidemAttributes");
-        public List<etiologAtt> EtiologyAttributes = Read<etiologAtt>("EtiologyAttributes");
-        public List<Organ> lOrgan = Read<Organ>("lOrgan");
-        public List<OAKNorm> BloodNorms = Read<OAKNorm>("BloodNorms");
+        public List<Patient> lPatient => patients;
+        public List<Norm> WeightNorms => weightNorms;
+        public List<Norm> HeightNorms => heightNorms;
+        public List<Osmotr> Examinations => examinations;
+        public List<EpidemiologicalAttribute> EpidemAttributes => epidemAttributes;
+        public List<etiologAtt> EtiologyAttributes => etiologyAttributes;
+        public List<Organ> lOrgan => organs;
+        public List<OAKNorm> BloodNorms => bloodNorms;
 
         public Form1()
         {
