@@ -582,7 +582,7 @@ namespace ВУИ
                             development.Рост_долженствующий = 100 + 6 * (fiz.Месяц / 12 - 4);
                         }
                         // The comparison is skipped only when both expected values are 0, as for
-                        // month 0. Otherwise it uses no further guard.
+                        // month 0. A due mass of 0 gives no mass label.
                         if (development.Масса_долженствующая != 0f || development.Рост_долженствующий != 0f)
                         {
                             // A deviation is relative to the expected value, and a positive sign
@@ -605,7 +605,7 @@ namespace ВУИ
                                 development.Результат += "паратрофия 1 степени; ";
                             if (massDeviation < -0.2 && massDeviation >= -0.3)
                                 development.Результат += "паратрофия 2 степени; ";
-                            if (massDeviation < -0.3)
+                            if (massDeviation < -0.3 && development.Масса_долженствующая != 0f)
                                 development.Результат += "паратрофия 3 степени; ";
 
                             if (Math.Abs(development.Рост_долженствующий - development.Рост_фактический) / (development.Рост_долженствующий * 1d) <= 0.1)

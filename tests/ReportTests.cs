@@ -97,16 +97,18 @@ namespace ВУИ.Tests
             p.Fiz.Add(new Fizcs { Месяц = 1, Масса = 3800, Рост = 53 });
             p.Fiz.Add(new Fizcs { Месяц = 3, Масса = 4500, Рост = 53 });
             p.Fiz.Add(new Fizcs { Месяц = 30, Масса = 13000, Рост = 90 });
+            p.Fiz.Add(new Fizcs { Месяц = 130, Масса = 30000, Рост = 140 });
             p.Rez.Add(new ResistanceRecord { Заболеваний = 4, Месяц = 12, Аллергический_синдром = true });
             p.Gr.Add(new Group { Месяц = 6, Группа_здоровья = "II", Hезультат_наблюдения = "наблюдается" });
             SDNReport report = new SDNReport(Start(p), 1);
 
             List<RVReport> development = Rows<RVReport>(report, "DataSet1");
-            Assert.Equal(new[] { "1месяц", "3месяц", "30месяц" }, development.Select(r => r.Месяц));
-            Assert.Equal(new float[] { 3800, 5400, 40 }, development.Select(r => r.Масса_долженствующая));
-            Assert.Equal(new float[] { 53, 59, 84 }, development.Select(r => r.Рост_долженствующий));
+            Assert.Equal(new[] { "1месяц", "3месяц", "30месяц", "130месяц" }, development.Select(r => r.Месяц));
+            Assert.Equal(new float[] { 3800, 5400, 40, 0 }, development.Select(r => r.Масса_долженствующая));
+            Assert.Equal(new float[] { 53, 59, 84, 136 }, development.Select(r => r.Рост_долженствующий));
             Assert.Equal("эйтрофия; мезосомия; ", development[0].Результат);
             Assert.Equal("гипотрофия 1 степени; микросомия; ", development[1].Результат);
+            Assert.Equal("мезосомия; ", development[3].Результат);
 
             RVReport resistance = Rows<RVReport>(report, "DataSet2").Single();
             Assert.Equal(new object[] { 4f, 12f, "да", "сниженная  резистентность" },
@@ -122,6 +124,7 @@ namespace ВУИ.Tests
             Patient first = Child(1, 400, 0, 5);
             first.Epidenamnez = new Anamnesis { Att = new List<int> { 9, 3, 7, 8 } };
             first.Labis = new Labs { so = new List<seroocc> { new seroocc { date = Birth.AddDays(40), IgGцмв = "A", IgMцмв = "B" } } };
+            first.Fiz.Add(new Fizcs { Месяц = 130, Масса = 30000, Рост = 140 });
             Form1 main = Start(first, Child(2, 20));
 
             Assert.Equal(2, Rows<Global>(new GlobalReportForm(main), "DataSet2").Count);
@@ -132,6 +135,7 @@ namespace ВУИ.Tests
             Assert.Equal(new[] { "Петров1 Иван Ильич", "Петров2 Иван Ильич" }, written.Select(g => g.ФИО));
             Assert.Equal("Вероятность ВУИ очень велика", written[0].Заключение_по_эпиданамнезу);
             Assert.Equal("B", written[0].Серологические_иследования.Single(r => r.Серологические_иледования == "IgM").ЦМВ);
+            Assert.Equal("мезосомия; ", written[0].Физическое_развитие.Single().Результат);
             Assert.Equal(" Сердце, Центральная нервная система", written[0].Пораженные_органы);
             Assert.Equal(main.EtiologyAttributes.Select(a => a.id == 2 ? "+" : ""), written[0].Этиологически_диагноз.Select(r => r.Да));
         }
