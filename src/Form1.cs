@@ -41,7 +41,7 @@ namespace ВУИ
         /// <summary>
         /// The index in lPatient of the patient with that id, or -1.
         /// </summary>
-        public int itnPatietn(int id)
+        public int IndexOfPatient(int id)
         {
             return lPatient.FindIndex(p => p.Id == id);
         }

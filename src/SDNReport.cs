@@ -24,7 +24,7 @@ namespace ВУИ
 
             List<ReportParameter> plist = new List<ReportParameter>();
 
-            plist.Add(new ReportParameter("ФИО", Main.lPatient[Main.itnPatietn(id)].This.Surname + " " + Main.lPatient[Main.itnPatietn(id)].This.Name + " " + Main.lPatient[Main.itnPatietn(id)].This.Patronymic));
+            plist.Add(new ReportParameter("ФИО", Main.lPatient[Main.IndexOfPatient(id)].This.Surname + " " + Main.lPatient[Main.IndexOfPatient(id)].This.Name + " " + Main.lPatient[Main.IndexOfPatient(id)].This.Patronymic));
             //----------------
             
 
@@ -36,9 +36,9 @@ namespace ВУИ
             List<RVReport> lRVR = new List<RVReport>(); 
             // посчитать предполагаемую весрост
           
-           if(main.lPatient[main.itnPatietn(id)]!=null)
+           if(main.lPatient[main.IndexOfPatient(id)]!=null)
            {
-            foreach(Fizcs a in main.lPatient[main.itnPatietn(id)].Fiz)
+            foreach(Fizcs a in main.lPatient[main.IndexOfPatient(id)].Fiz)
             {
                 RVReport swap = new RVReport();
                 // Produces labels such as "3месяц", with no space before the word.
@@ -52,40 +52,40 @@ namespace ВУИ
                {
                 // Growth selects a band: (800,1000], (1000,1500], (1500,2000], (2000,2500] or
                 // above 2500. The bands do not overlap, so at most one of them assigns.
-                if (main.lPatient[main.itnPatietn(id)].Growth<=1500 &main.lPatient[main.itnPatietn(id)].Growth>1000)
+                if (main.lPatient[main.IndexOfPatient(id)].Growth<=1500 &main.lPatient[main.IndexOfPatient(id)].Growth>1000)
                 {
                     // The due mass is the base value plus that month's norm. Example: 1800 plus a
                     // norm of 600 gives 2400.
-                    swap.Масса_долженствующая = main.lPatient[main.itnPatietn(id)].Growth + main.WeightNorms[a.Месяц-1].От_1001_до_1500;
+                    swap.Масса_долженствующая = main.lPatient[main.IndexOfPatient(id)].Growth + main.WeightNorms[a.Месяц-1].От_1001_до_1500;
                     // The / 10 applies to the norm alone, not to the sum.
-                    swap.Рост_долженствующий = main.lPatient[main.itnPatietn(id)].Weight + main.HeightNorms[a.Месяц - 1].От_1001_до_1500 /10;
+                    swap.Рост_долженствующий = main.lPatient[main.IndexOfPatient(id)].Weight + main.HeightNorms[a.Месяц - 1].От_1001_до_1500 /10;
                 }
 
-                if (main.lPatient[main.itnPatietn(id)].Growth <= 2000 && main.lPatient[main.itnPatietn(id)].Growth > 1500)
+                if (main.lPatient[main.IndexOfPatient(id)].Growth <= 2000 && main.lPatient[main.IndexOfPatient(id)].Growth > 1500)
                 {
-                    swap.Масса_долженствующая = main.lPatient[main.itnPatietn(id)].Growth + main.WeightNorms[a.Месяц-1].От_1501_до_2000;
-                    swap.Рост_долженствующий =main.lPatient[main.itnPatietn(id)].Weight + main.HeightNorms[a.Месяц - 1].От_1501_до_2000 / 10;
+                    swap.Масса_долженствующая = main.lPatient[main.IndexOfPatient(id)].Growth + main.WeightNorms[a.Месяц-1].От_1501_до_2000;
+                    swap.Рост_долженствующий =main.lPatient[main.IndexOfPatient(id)].Weight + main.HeightNorms[a.Месяц - 1].От_1501_до_2000 / 10;
                 }
                 // -------------
 
-                if (main.lPatient[main.itnPatietn(id)].Growth <= 2500 && main.lPatient[main.itnPatietn(id)].Growth > 2000)
+                if (main.lPatient[main.IndexOfPatient(id)].Growth <= 2500 && main.lPatient[main.IndexOfPatient(id)].Growth > 2000)
                 {
-                   swap.Масса_долженствующая = main.lPatient[main.itnPatietn(id)].Growth + main.WeightNorms[a.Месяц-1].От_2001_до_2500;
-                    swap.Рост_долженствующий = main.lPatient[main.itnPatietn(id)].Weight + main.HeightNorms[a.Месяц - 1].От_2001_до_2500 / 10;
+                   swap.Масса_долженствующая = main.lPatient[main.IndexOfPatient(id)].Growth + main.WeightNorms[a.Месяц-1].От_2001_до_2500;
+                    swap.Рост_долженствующий = main.lPatient[main.IndexOfPatient(id)].Weight + main.HeightNorms[a.Месяц - 1].От_2001_до_2500 / 10;
                 }
                 // -------------
-                if (main.lPatient[main.itnPatietn(id)].Growth <= 1000 && main.lPatient[main.itnPatietn(id)].Growth > 800)
+                if (main.lPatient[main.IndexOfPatient(id)].Growth <= 1000 && main.lPatient[main.IndexOfPatient(id)].Growth > 800)
                 {
-                    swap.Масса_долженствующая = main.lPatient[main.itnPatietn(id)].Growth + main.WeightNorms[a.Месяц-1].От_800_до_1000;
-                    swap.Рост_долженствующий = main.lPatient[main.itnPatietn(id)].Weight + main.HeightNorms[a.Месяц - 1].От_800_до_1000 / 10; 
+                    swap.Масса_долженствующая = main.lPatient[main.IndexOfPatient(id)].Growth + main.WeightNorms[a.Месяц-1].От_800_до_1000;
+                    swap.Рост_долженствующий = main.lPatient[main.IndexOfPatient(id)].Weight + main.HeightNorms[a.Месяц - 1].От_800_до_1000 / 10; 
                 }
               
                
                 // A Growth of 800 or less matches no band, so the first-year due values stay
                 // unassigned.
-                if (main.lPatient[main.itnPatietn(id)].Growth > 2500)
-                {swap.Масса_долженствующая = main.lPatient[main.itnPatietn(id)].Growth + main.WeightNorms[a.Месяц-1].Доношеные;
-                    swap.Рост_долженствующий = main.lPatient[main.itnPatietn(id)].Weight+ main.HeightNorms[a.Месяц - 1].Доношеные/10;}
+                if (main.lPatient[main.IndexOfPatient(id)].Growth > 2500)
+                {swap.Масса_долженствующая = main.lPatient[main.IndexOfPatient(id)].Growth + main.WeightNorms[a.Месяц-1].Доношеные;
+                    swap.Рост_долженствующий = main.lPatient[main.IndexOfPatient(id)].Weight+ main.HeightNorms[a.Месяц - 1].Доношеные/10;}
 
                }
 
@@ -190,7 +190,7 @@ namespace ВУИ
             #region резистентность  и аллергия
 
             List<RVReport> lRVR1 = new List<RVReport>();
-            foreach (ResistanceRecord a in main.lPatient[main.itnPatietn(id)].Rez)
+            foreach (ResistanceRecord a in main.lPatient[main.IndexOfPatient(id)].Rez)
             {
                 RVReport swap = new RVReport();
                 // The RVReport fields are reused here. The due-mass field holds the number of
@@ -229,7 +229,7 @@ namespace ВУИ
             #region группы здоровья
 
             List<RVReport> lRVR2 = new List<RVReport>();
-            foreach (Group a in main.lPatient[main.itnPatietn(id)].Gr)
+            foreach (Group a in main.lPatient[main.IndexOfPatient(id)].Gr)
             {
                 RVReport swap = new RVReport();
                 // The due-mass field carries the month, and the month field carries the health

@@ -27,8 +27,8 @@ namespace ВУИ
 
             List<ReportParameter> plist = new List<ReportParameter>();
 
-            plist.Add(new ReportParameter("ФИО", Main.lPatient[Main.itnPatietn(id)].This.Surname + " " + Main.lPatient[Main.itnPatietn(id)].This.Name + " " + Main.lPatient[Main.itnPatietn(id)].This.Patronymic));
-            plist.Add(new ReportParameter("Дата",Main.lPatient[Main.itnPatietn(id)].Date_of_birth.ToShortDateString()));
+            plist.Add(new ReportParameter("ФИО", Main.lPatient[Main.IndexOfPatient(id)].This.Surname + " " + Main.lPatient[Main.IndexOfPatient(id)].This.Name + " " + Main.lPatient[Main.IndexOfPatient(id)].This.Patronymic));
+            plist.Add(new ReportParameter("Дата",Main.lPatient[Main.IndexOfPatient(id)].Date_of_birth.ToShortDateString()));
             //----------------
 
             
@@ -42,7 +42,7 @@ namespace ВУИ
             // this age is below its limit, which is 30 days times the number in the column name
             // (N3 → 90, N15 → 450, N24 → 720). Example: at 100 days N3 stays empty, but N4 can
             // still get "+".
-            int days = (int)(Main.lPatient[Main.itnPatietn(id)].Statement_date - Main.lPatient[Main.itnPatietn(id)].Date_of_birth).Days;
+            int days = (int)(Main.lPatient[Main.IndexOfPatient(id)].Statement_date - Main.lPatient[Main.IndexOfPatient(id)].Date_of_birth).Days;
             foreach(var a in main.Examinations)
             {
                 ReportShema swap = new ReportShema();
@@ -51,10 +51,10 @@ namespace ВУИ
                 // diagnosis organ list contains code 0, 1, 2 or 3. Single & and | evaluate every
                 // operand, so all the patient lookups run even when an earlier part already
                 // decides the result.
-                if(days <90 & (a.N3 | ((a.Врач =="кардиолог"| a.Врач == "ЭКГ, ЭХО-КГ") & Main.lPatient[Main.itnPatietn(id)].Diagnoz.organ.IndexOf(0)>=0)| 
-                                    ((a.Врач == "пульмонолог" | a.Врач == "ЛОР") & Main.lPatient[Main.itnPatietn(id)].Diagnoz.organ.IndexOf(1) >= 0)|
-                                    (a.Врач == "гепатолог" & Main.lPatient[Main.itnPatietn(id)].Diagnoz.organ.IndexOf(2)>=0) |
-                                    (a.Врач == "нефролог" & Main.lPatient[Main.itnPatietn(id)].Diagnoz.organ.IndexOf(3)>=0)))
+                if(days <90 & (a.N3 | ((a.Врач =="кардиолог"| a.Врач == "ЭКГ, ЭХО-КГ") & Main.lPatient[Main.IndexOfPatient(id)].Diagnoz.organ.IndexOf(0)>=0)| 
+                                    ((a.Врач == "пульмонолог" | a.Врач == "ЛОР") & Main.lPatient[Main.IndexOfPatient(id)].Diagnoz.organ.IndexOf(1) >= 0)|
+                                    (a.Врач == "гепатолог" & Main.lPatient[Main.IndexOfPatient(id)].Diagnoz.organ.IndexOf(2)>=0) |
+                                    (a.Врач == "нефролог" & Main.lPatient[Main.IndexOfPatient(id)].Diagnoz.organ.IndexOf(3)>=0)))
                 {
                     swap.N3 = "+";
                 }
@@ -81,9 +81,9 @@ namespace ВУИ
                     swap.N5 = "";
                 }
                 //-------
-                if (days < 180 & (a.N6 | a.Врач == "НСГ" &Main.lPatient[Main.itnPatietn(id)].Diagnoz.organ.IndexOf(5)>=0 | a.Врач == "кардиолог"&Main.lPatient[Main.itnPatietn(id)].Diagnoz.organ.IndexOf(0)>=0|
-                                   (a.Врач == "пульмонолог"|a.Врач == "ЛОР")& Main.lPatient[Main.itnPatietn(id)].Diagnoz.organ.IndexOf(1) >=0| a.Врач == "нефролог" & Main.lPatient[Main.itnPatietn(id)].Diagnoz.organ.IndexOf(3) >= 0 |
-                                   a.Врач=="офтальмолог" & Main.lPatient[Main.itnPatietn(id)].Diagnoz.organ.IndexOf(4)>=0))
+                if (days < 180 & (a.N6 | a.Врач == "НСГ" &Main.lPatient[Main.IndexOfPatient(id)].Diagnoz.organ.IndexOf(5)>=0 | a.Врач == "кардиолог"&Main.lPatient[Main.IndexOfPatient(id)].Diagnoz.organ.IndexOf(0)>=0|
+                                   (a.Врач == "пульмонолог"|a.Врач == "ЛОР")& Main.lPatient[Main.IndexOfPatient(id)].Diagnoz.organ.IndexOf(1) >=0| a.Врач == "нефролог" & Main.lPatient[Main.IndexOfPatient(id)].Diagnoz.organ.IndexOf(3) >= 0 |
+                                   a.Врач=="офтальмолог" & Main.lPatient[Main.IndexOfPatient(id)].Diagnoz.organ.IndexOf(4)>=0))
                 {
                     // Reached through the row's own flag or through the doctor/organ pairs above.
                     // With no brackets, == binds tighter than &, and & binds tighter than |, so
@@ -113,7 +113,7 @@ namespace ВУИ
                     swap.N8 = "";
                 }
                 //-------
-                if (days < 270  & (a.N9 |  a.Врач == "НСГ" & Main.lPatient[Main.itnPatietn(id)].Diagnoz.organ.IndexOf(5)>=0|(a.Врач =="гепатолог"|a.Врач =="УЗИ органов ")&Main.lPatient[Main.itnPatietn(id)].Diagnoz.organ.IndexOf(2)>=0 |a.Врач == "УЗИ органов "& Main.lPatient[Main.itnPatietn(id)].Diagnoz.organ.IndexOf(3)>=0))
+                if (days < 270  & (a.N9 |  a.Врач == "НСГ" & Main.lPatient[Main.IndexOfPatient(id)].Diagnoz.organ.IndexOf(5)>=0|(a.Врач =="гепатолог"|a.Врач =="УЗИ органов ")&Main.lPatient[Main.IndexOfPatient(id)].Diagnoz.organ.IndexOf(2)>=0 |a.Врач == "УЗИ органов "& Main.lPatient[Main.IndexOfPatient(id)].Diagnoz.organ.IndexOf(3)>=0))
                 {
                     // Doctor names are compared exactly. "УЗИ органов " includes the trailing
                     // space, so it must match the stored name character for character.
@@ -142,9 +142,9 @@ namespace ВУИ
                     swap.N11 = "";
                 }
                 //--------
-                if (days < 360 & (a.N12 | a.Врач == "кардиолог"&Main.lPatient[Main.itnPatietn(id)].Diagnoz.organ.IndexOf(0)>=0|a.Врач == "пульмонолог"&Main.lPatient[Main.itnPatietn(id)].Diagnoz.organ.IndexOf(1) >=0|
-                                   a.Врач == "гепатолог"&Main.lPatient[Main.itnPatietn(id)].Diagnoz.organ.IndexOf(2)>=0|a.Врач == "нефролог"&Main.lPatient[Main.itnPatietn(id)].Diagnoz.organ.IndexOf(3)>=0|
-                                   a.Врач == "офтальмолог"&Main.lPatient[Main.itnPatietn(id)].Diagnoz.organ.IndexOf(4)>=0))
+                if (days < 360 & (a.N12 | a.Врач == "кардиолог"&Main.lPatient[Main.IndexOfPatient(id)].Diagnoz.organ.IndexOf(0)>=0|a.Врач == "пульмонолог"&Main.lPatient[Main.IndexOfPatient(id)].Diagnoz.organ.IndexOf(1) >=0|
+                                   a.Врач == "гепатолог"&Main.lPatient[Main.IndexOfPatient(id)].Diagnoz.organ.IndexOf(2)>=0|a.Врач == "нефролог"&Main.lPatient[Main.IndexOfPatient(id)].Diagnoz.organ.IndexOf(3)>=0|
+                                   a.Врач == "офтальмолог"&Main.lPatient[Main.IndexOfPatient(id)].Diagnoz.organ.IndexOf(4)>=0))
                 {
                     // At this age, a diagnosed organ code 0–4 adds its specialist here even when
                     // the row's own N12 flag is false.

@@ -64,8 +64,8 @@ namespace ВУИ.Tests
             Assert.NotEmpty(main.EtiologyAttributes);
             Assert.NotEmpty(main.BloodNorms);
             Assert.Equal(new[] { "Петров7 Иван Ильич", "Петров3 Иван Ильич" }, main.Controls.OfType<ListBox>().Single().Items.Cast<string>());
-            Assert.Equal(1, main.itnPatietn(3));
-            Assert.Equal(-1, main.itnPatietn(5));
+            Assert.Equal(1, main.IndexOfPatient(3));
+            Assert.Equal(-1, main.IndexOfPatient(5));
 
             File.Delete("lPatient.xml");
             Assert.Empty(new Form1().lPatient);
