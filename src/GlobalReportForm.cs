@@ -65,7 +65,7 @@ namespace ВУИ
         {
             InitializeComponent();
 
-            List<Global> lGloabls = new List<Global>();
+            List<Global> lGlobals = new List<Global>();
             Global g;
 
             foreach (Patient p in main.lPatient)
@@ -660,19 +660,19 @@ namespace ВУИ
                     }
                 }
 
-                lGloabls.Add(g);
+                lGlobals.Add(g);
             }
 
             // "DataSet2" has to match the dataset name declared in gr.rdlc, or the report will not
             // find its data.
-            reportViewer1.LocalReport.DataSources.Add(new Microsoft.Reporting.WinForms.ReportDataSource("DataSet2", lGloabls));
+            reportViewer1.LocalReport.DataSources.Add(new Microsoft.Reporting.WinForms.ReportDataSource("DataSet2", lGlobals));
 
             // P.xml is written relative to the current working directory, and FileMode.Create
             // overwrites it each time this form is built. XmlSerializer needs Global and every
             // nested row type to be public with a parameterless constructor.
             System.Xml.Serialization.XmlSerializer writer = new System.Xml.Serialization.XmlSerializer(typeof(List<Global>));
             System.IO.FileStream file = new System.IO.FileStream("P.xml", System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite);
-            writer.Serialize(file, lGloabls);
+            writer.Serialize(file, lGlobals);
             file.Close();
         }
 

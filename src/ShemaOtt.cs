@@ -37,7 +37,7 @@ namespace ВУИ
             #endregion               
 
             #region отчет
-            List<ReportShema> lRVR = new List<ReportShema>(); 
+            List<ReportShema> lShema = new List<ReportShema>(); 
             // This is the age in whole days on the statement date. A column is marked only while
             // this age is below its limit, which is 30 days times the number in the column name
             // (N3 → 90, N15 → 450, N24 → 720). Example: at 100 days N3 stays empty, but N4 can
@@ -45,8 +45,8 @@ namespace ВУИ
             int days = (int)(Main.lPatient[Main.IndexOfPatient(id)].Statement_date - Main.lPatient[Main.IndexOfPatient(id)].Date_of_birth).Days;
             foreach(var a in main.Examinations)
             {
-                ReportShema swap = new ReportShema();
-                swap.Врач = a.Врач;
+                ReportShema row = new ReportShema();
+                row.Врач = a.Врач;
                 // Besides the row's own N3 flag, this also marks listed specialists when the
                 // diagnosis organ list contains code 0, 1, 2 or 3. Single & and | evaluate every
                 // operand, so all the patient lookups run even when an earlier part already
@@ -56,29 +56,29 @@ namespace ВУИ
                                     (a.Врач == "гепатолог" & Main.lPatient[Main.IndexOfPatient(id)].Diagnoz.organ.IndexOf(2)>=0) |
                                     (a.Врач == "нефролог" & Main.lPatient[Main.IndexOfPatient(id)].Diagnoz.organ.IndexOf(3)>=0)))
                 {
-                    swap.N3 = "+";
+                    row.N3 = "+";
                 }
                 else
                 {
-                    swap.N3 = "";
+                    row.N3 = "";
                 }
                 //-------
                 if (days < 120 & a.N4)
                 {
-                    swap.N4 = "+";
+                    row.N4 = "+";
                 }
                 else
                 {
-                    swap.N4 = "";
+                    row.N4 = "";
                 }
                 //------
                 if (days < 150 & a.N5)
                 {
-                    swap.N5 = "+";
+                    row.N5 = "+";
                 }
                 else
                 {
-                    swap.N5 = "";
+                    row.N5 = "";
                 }
                 //-------
                 if (days < 180 & (a.N6 | a.Врач == "НСГ" &Main.lPatient[Main.IndexOfPatient(id)].Diagnoz.organ.IndexOf(5)>=0 | a.Врач == "кардиолог"&Main.lPatient[Main.IndexOfPatient(id)].Diagnoz.organ.IndexOf(0)>=0|
@@ -88,58 +88,58 @@ namespace ВУИ
                     // Reached through the row's own flag or through the doctor/organ pairs above.
                     // With no brackets, == binds tighter than &, and & binds tighter than |, so
                     // each doctor test pairs with the organ test next to it.
-                    swap.N6 = "+";
+                    row.N6 = "+";
                 }
                 else
                 {
-                    swap.N6 = "";
+                    row.N6 = "";
                 }
                 //----------
                 if (days < 210 & a.N7)
                 {
-                    swap.N7 = "+";
+                    row.N7 = "+";
                 }
                 else
                 {
-                    swap.N7 = "";
+                    row.N7 = "";
                 }
                 //--------
                 if (days < 240 & a.N8)
                 {
-                    swap.N8 = "+";
+                    row.N8 = "+";
                 }
                 else
                 {
-                    swap.N8 = "";
+                    row.N8 = "";
                 }
                 //-------
                 if (days < 270  & (a.N9 |  a.Врач == "НСГ" & Main.lPatient[Main.IndexOfPatient(id)].Diagnoz.organ.IndexOf(5)>=0|(a.Врач =="гепатолог"|a.Врач =="УЗИ органов ")&Main.lPatient[Main.IndexOfPatient(id)].Diagnoz.organ.IndexOf(2)>=0 |a.Врач == "УЗИ органов "& Main.lPatient[Main.IndexOfPatient(id)].Diagnoz.organ.IndexOf(3)>=0))
                 {
                     // Doctor names are compared exactly. "УЗИ органов " includes the trailing
                     // space, so it must match the stored name character for character.
-                    swap.N9 = "+";
+                    row.N9 = "+";
                 }
                 else
                 {
-                    swap.N9 = "";
+                    row.N9 = "";
                 }
                 //---------
                 if (days < 300 & a.N10)
                 {
-                    swap.N10 = "+";
+                    row.N10 = "+";
                 }
                 else
                 {
-                    swap.N10 = "";
+                    row.N10 = "";
                 }
                 //---------
                 if (days < 330 & a.N11)
                 {
-                    swap.N11 = "+";
+                    row.N11 = "+";
                 }
                 else
                 {
-                    swap.N11 = "";
+                    row.N11 = "";
                 }
                 //--------
                 if (days < 360 & (a.N12 | a.Врач == "кардиолог"&Main.lPatient[Main.IndexOfPatient(id)].Diagnoz.organ.IndexOf(0)>=0|a.Врач == "пульмонолог"&Main.lPatient[Main.IndexOfPatient(id)].Diagnoz.organ.IndexOf(1) >=0|
@@ -148,61 +148,61 @@ namespace ВУИ
                 {
                     // At this age, a diagnosed organ code 0–4 adds its specialist here even when
                     // the row's own N12 flag is false.
-                    swap.N12 = "+";
+                    row.N12 = "+";
                 }
                 else
                 {
-                    swap.N12 = "";
+                    row.N12 = "";
                 }
                 //--------
                 
                 if (days < 450 & a.N15)
                 {
-                    swap.N15 = "+";
+                    row.N15 = "+";
                 }
                 else
                 {
-                    swap.N15 = "";
+                    row.N15 = "";
                 }
                 //--------
                 
                 if (days < 540 & a.N18)
                 {
-                    swap.N18 = "+";
+                    row.N18 = "+";
                 }
                 else
                 {
-                    swap.N18 = "";
+                    row.N18 = "";
                 }
                 //--------
                 
                 if (days < 630 & a.N21)
                 {
-                    swap.N21 = "+";
+                    row.N21 = "+";
                 }
                 else
                 {
-                    swap.N21 = "";
+                    row.N21 = "";
                 }
                 //--------
                 
                 if (days < 720 & a.N24)
                 {
-                    swap.N24 = "+";
+                    row.N24 = "+";
                 }
                 else
                 {
-                    swap.N24 = "";
+                    row.N24 = "";
                 }
                 //--------
-                lRVR.Add(swap);
+                lShema.Add(row);
                 
                 //------------
 
             }
             // "DataSet2" must name a dataset in Report5.rdlc. The list is attached only after
             // every row has all of its columns filled.
-            this.reportViewer1.LocalReport.DataSources.Add(new ReportDataSource("DataSet2", lRVR));
+            this.reportViewer1.LocalReport.DataSources.Add(new ReportDataSource("DataSet2", lShema));
             #endregion
         }
 
