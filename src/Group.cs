@@ -8,7 +8,7 @@ namespace ВУИ
     {
         int месяц;
         string группа_здоровья;
-        string hезультат_наблюдения;
+        string результат_наблюдения;
 
         public int Месяц
         {
@@ -23,8 +23,8 @@ namespace ВУИ
 
         public string Hезультат_наблюдения
         {
-            get { return hезультат_наблюдения; }
-            set { hезультат_наблюдения = value; }
+            get { return результат_наблюдения; }
+            set { результат_наблюдения = value; }
         }
     }
 }
