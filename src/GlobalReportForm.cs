@@ -530,7 +530,7 @@ namespace ВУИ
                     foreach (Fizcs fiz in p.Fiz)
                     {
                         RVReport development = new RVReport();
-                        development.Месяц = Convert.ToSingle(fiz.Месяц) + "месяц";
+                        development.Месяц = fiz.Месяц + "месяц";
                         development.Масса_фактическая = fiz.Масса;
                         development.Рост_фактический = fiz.Рост;
                         // Months 1 to 12 index the norm tables at Месяц − 1, so each table needs

@@ -42,7 +42,7 @@ namespace ВУИ
             {
                 RVReport row = new RVReport();
                 // Produces labels such as "3месяц", with no space before the word.
-                row.Месяц = System.Convert.ToSingle(a.Месяц)+"месяц";
+                row.Месяц = a.Месяц+"месяц";
                 row.Масса_фактическая = a.Масса;
                 row.Рост_фактический = a.Рост;
 
@@ -92,7 +92,7 @@ namespace ВУИ
                 // With an integer month, month/12 truncates to whole years. Example: month 30
                 // gives 2 years, so the due mass is 40.
                 if(a.Месяц>12 &a.Месяц<=120)
-                    {row.Масса_долженствующая=(int)(20* (a.Месяц/12));}
+                    {row.Масса_долженствующая=20* (a.Месяц/12);}
 
                 // Example: month 24 gives 100 − 8·(4 − 2) = 84.
                 if(a.Месяц>12 &a.Месяц<=48)
@@ -207,7 +207,7 @@ namespace ВУИ
                 {
                     row.Месяц = "нет";
                 }
-                float illnesses =(float)a.Заболеваний;
+                float illnesses = a.Заболеваний;
                 // Float division. Example: 4 illnesses over 12 months give 0.33, which is reduced
                 // resistance. Month 0 gives Infinity, or NaN when there are no illnesses either,
                 // and NaN matches none of the bands below.

@@ -42,7 +42,7 @@ namespace ВУИ
             // this age is below its limit, which is 30 days times the number in the column name
             // (N3 → 90, N15 → 450, N24 → 720). Example: at 100 days N3 stays empty, but N4 can
             // still get "+".
-            int days = (int)(Main.lPatient[Main.IndexOfPatient(id)].Statement_date - Main.lPatient[Main.IndexOfPatient(id)].Date_of_birth).Days;
+            int days = (Main.lPatient[Main.IndexOfPatient(id)].Statement_date - Main.lPatient[Main.IndexOfPatient(id)].Date_of_birth).Days;
             foreach(var a in main.Examinations)
             {
                 ReportShema row = new ReportShema();
